@@ -36,6 +36,6 @@ while ((line = Console.ReadLine()) != null) {
     }
     MonoBehaviour.Broadcast("Update");
     var turn = manager.shpere.transform.rotation;
-    var music = GameObject.objects.Count(o => o.activeSelf && o.name == "music");
+    var music = GameObject.objects.Count(o => o.kept && o.name == "music");
     Console.WriteLine($"score {manager.tt.text} circle {Math.Atan2(turn.Z, turn.W) * 360 / Math.PI:0.#} music {music} {manager.jiem.text}");
 }

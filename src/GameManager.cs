@@ -21,10 +21,9 @@ public class GameManager : MonoBehaviour {
         if (!isHave)
         {
             music = Instantiate(music);
+            DontDestroyOnLoad(music);
             isHave = true;
         }
-        // Called every round so the music object carries over when the scene reloads on restart.
-        DontDestroyOnLoad(music);
         restar.SetActive( false);
         tt.text = "0";
     }
