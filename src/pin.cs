@@ -2,14 +2,14 @@ using UnityEngine;
 
 public class pin:MonoBehaviour {
     public int Pin_speed = 5;
-    private Transform ss;
+    private Transform pinTransform;
 
     private void Start () {
-        ss = GetComponent<Transform>();
+        pinTransform = GetComponent<Transform>();
     }
 
     private void Update () {
-        ss.Translate(new Vector3(0,Pin_speed*Time.deltaTime,0),Space.Self);
+        pinTransform.Translate(new Vector3(0,Pin_speed*Time.deltaTime,0),Space.Self);
     }
 
     public void OnTriggerEnter(Collider collision) {
