@@ -32,7 +32,7 @@ public class GameManager : MonoBehaviour {
         if (isGameOver) {
             return;
         }
-        Instantiate ( pinPrefabs, spawnPoint.position, spawnPoint.transform.rotation );
+        Instantiate ( pinPrefabs, spawnPoint.position, spawnPoint.rotation );
 
     }
     public void cxkaish () {
@@ -44,8 +44,7 @@ public class GameManager : MonoBehaviour {
             return;
         }
         // Score is the number of pins parented to the sphere, so each stuck pin adds one.
-        int a =  shpere.transform.childCount;
-        tt.text = a.ToString ();
+        tt.text = shpere.transform.childCount.ToString ();
         if (Input.GetMouseButtonDown ( 1 )) {
             SpawnPin ();
         }
